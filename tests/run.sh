@@ -4,12 +4,10 @@ root=$(cd "$(dirname "$0")/.." && pwd)
 dotnet build "$root/src" -nologo -v q -o "$root/src/bin/tests" || exit 1
 passed=0 failed=0
 
-# check NAME INPUT EXPECTED UNEXPECTED: INPUT is fed to the program (the word EOF: no input at all).
+# check NAME INPUT EXPECTED UNEXPECTED: INPUT is fed to the program's standard input byte for byte.
 check() {
-  local out
-  if [ "$2" = EOF ]; then out=$(dotnet "$root/src/bin/tests/PasswordValidatorCTF.dll" < /dev/null 2>&1)
-  else out=$(printf '%s\n' "$2" | dotnet "$root/src/bin/tests/PasswordValidatorCTF.dll" 2>&1); fi
-  local rc=$?
+  local out rc
+  out=$(printf '%s' "$2" | dotnet "$root/src/bin/tests/PasswordValidatorCTF.dll" 2>&1); rc=$?
   if [ $rc -eq 0 ] && [[ "$out" == *"$3"* ]] && [[ "$out" != *"$4"* ]] && [[ "$out" != *Exception* ]]; then
     passed=$((passed + 1)); echo "ok: $1"
   else
@@ -18,10 +16,10 @@ check() {
 }
 
 success=$'¡Contraseña correcta! \nYa tienes la flag, ya sabes que hacer!!'
-check "accepted password" '20JCUN24{Csh4rp_R3v3rs3_15_345y}' "$success" "incorrecta"
-check "one character wrong" '20JCUN24{Csh4rp_R3v3rs3_15_345x}' "Contraseña incorrecta." "correcta!"
-check "empty line" '' "Contraseña incorrecta." "correcta!"
-check "no input" EOF "Contraseña incorrecta." "correcta!"
+check "accepted password" $'20JCUN24{Csh4rp_R3v3rs3_15_345y}\n' "$success" "incorrecta"
+check "one character wrong" $'20JCUN24{Csh4rp_R3v3rs3_15_345x}\n' "Contraseña incorrecta." "correcta!"
+check "empty line" $'\n' "Contraseña incorrecta." "correcta!"
+check "no input" '' "Contraseña incorrecta." "correcta!"
 
 echo "$passed passed, $failed failed"
 [ $failed -eq 0 ]
